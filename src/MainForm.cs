@@ -245,27 +245,27 @@ public class MainForm : Form
   {
     NumericUpDown numericUpDown = (NumericUpDown)sender;
     // An emptied box is refilled with its minimum or default value. The handler is detached while
-    // doing so, so that setting Text does not raise this event again. The values use a comma as
-    // the decimal separator.
+    // doing so, so that setting Text does not raise this event again. The values are written in
+    // the current culture, as the box reads them.
     if (numericUpDown.Text == "") 
     {
       numericUpDown.TextChanged -= numericUpDown_TextChanged;
       switch (numericUpDown.Name)
       {
         case "numericUpDownX":
-          numericUpDown.Text = "0,00";
+          numericUpDown.Text = 0.ToString("F2");
           break;
         case "numericUpDownY":
-          numericUpDown.Text = "0,00";
+          numericUpDown.Text = 0.ToString("F2");
           break;
         case "numericUpDownRadius":
-          numericUpDown.Text = "0,01";
+          numericUpDown.Text = 0.01.ToString("F2");
           break;
         case "numericUpDownPointsNumber":
           numericUpDown.Text = "1";
           break;
         case "numericUpDownOffsetAngle":
-          numericUpDown.Text = "0,0";
+          numericUpDown.Text = 0.ToString("F1");
           break;
       }
       numericUpDown.TextChanged += numericUpDown_TextChanged;
