@@ -114,6 +114,7 @@ public class MainForm : Form
 
       graphicsBufferOfImageWithIndexes.DrawEllipse(Pens.Black, 15, 15, 168, 168);
 
+      Pen penOfImageWithoutIndexes = pen;
       pen = new Pen(Color.Black);
       pen.StartCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
 
@@ -169,11 +170,18 @@ public class MainForm : Form
         stringFormat.LineAlignment = StringAlignment.Center;
         graphicsBufferOfImageWithIndexes.DrawString((pointIndex + 1).ToString(), this.Font,
           Brushes.Red, (float)x, (float)y, stringFormat);
+        stringFormat.Dispose();
 
         textBoxOutputCoordinates.AppendText(String.Format("X{0}: {1:F2}, Y{0}: {2:F2}\r\n",
           pointIndex + 1, pointX, pointY));
       }
 
+      // The pens are released only after all drawing: freed while these Graphics still drew, they
+      // turned the red points black under libgdiplus.
+      penOfImageWithoutIndexes.Dispose();
+      pen.Dispose();
+
+      Image previousImage = pictureBoxCircle.Image;
       Graphics graphicsDestroyer = Graphics.FromImage(pictureBoxCircle.Image);
       graphicsDestroyer.Clear(BackColor);
       graphicsDestroyer.Dispose();
@@ -184,6 +192,7 @@ public class MainForm : Form
         pictureBoxCircle.Image = (Bitmap)circleBitmapWithoutIndexes.Clone();
       else
         pictureBoxCircle.Image = (Bitmap)circleBitmapWithIndexes.Clone();
+      previousImage.Dispose();
     }
 
     textBoxOutputCoordinates.SelectionStart = 0;
@@ -198,7 +207,8 @@ public class MainForm : Form
       return;
 
     // Wipes the current picture before it is replaced by the chosen variant.
-    using (Graphics graphicsDestroyer = Graphics.FromImage(pictureBoxCircle.Image))
+    using (Image previousImage = pictureBoxCircle.Image)
+    using (Graphics graphicsDestroyer = Graphics.FromImage(previousImage))
     {
       graphicsDestroyer.Clear(BackColor);
 

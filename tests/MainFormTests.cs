@@ -88,6 +88,7 @@ public class MainFormTests : IDisposable
   public void Build_ListsCoordinatesAndDrawsOneDotPerPoint()
   {
     Start();
+    Image empty = Picture;
     Build(1, 2, 10, 4, 0);
 
     Assert.Equal("X1: 11.00, Y1: 2.00\r\nX2: 1.00, Y2: 12.00\r\nX3: -9.00, Y3: 2.00\r\nX4: 1.00, Y4: -8.00\r\n",
@@ -96,6 +97,7 @@ public class MainFormTests : IDisposable
     Assert.True(IsRed(Picture, 99, 15));
     Assert.True(IsRed(Picture, 15, 99));
     Assert.True(IsRed(Picture, 99, 183));
+    Assert.Throws<ArgumentException>(() => empty.Width);  // the replaced picture is released
   }
 
   [Fact]
@@ -120,7 +122,9 @@ public class MainFormTests : IDisposable
 
     Build(0, 0, 1, 4, 0);
     int withIndexes = RedPixels(Picture);
+    Image built = Picture;
     checkBox.Checked = false;
+    Assert.Throws<ArgumentException>(() => built.Width);
     int withoutIndexes = RedPixels(Picture);
     checkBox.Checked = true;
 
