@@ -243,9 +243,9 @@ public class MainForm : Form
 
   private void numericUpDownPointsNumber_KeyDown(object sender, KeyEventArgs e)
   {
-    // Keys 110 and 188 are the numeric-pad decimal key and the comma key. They are suppressed
-    // because the point count is a whole number.
-    if ((e.KeyValue == 110) || (e.KeyValue == 188))
+    // The numeric-pad decimal key and the comma key are suppressed because the point count is a
+    // whole number.
+    if ((e.KeyCode == Keys.Decimal) || (e.KeyCode == Keys.Oemcomma))
     {
       e.SuppressKeyPress = true;
     }
