@@ -130,7 +130,7 @@ public class MainForm : Form
       double positionXOfCenter = (double)numericUpDownX.Value;
       double positionYOfCenter = (double)numericUpDownY.Value;
 
-      for (int pointIndex = 0; pointIndex < (double)numericUpDownPointsNumber.Value; pointIndex++)
+      for (int pointIndex = 0; pointIndex < numericUpDownPointsNumber.Value; pointIndex++)
       {
         // Coordinates in real life
         double pointX = positionXOfCenter + radius * Math.Cos(initialOffsetAngle + pointIndex * anglesDifference);
